@@ -68,13 +68,13 @@ namespace 迅雷助手_1._1
                 {
                     if (s_line.IndexOf("导出路径：")>=0)
                     {
-                        s_line = 自定义.字符串相减左(s_line, "");
+                        s_line = 自定义.字符串相减左(s_line, "导出路径：");
                         this.迅雷下载目录.Text = s_line;
                         导出路径 = s_line;
                     }
                     else if (s_line.IndexOf("导入路径：")>= 0)
                     {
-                        s_line = 自定义.字符串相减左(s_line, "");
+                        s_line = 自定义.字符串相减左(s_line, "导入路径：");
                         this.转移视频路径.Text = s_line;
                         导入路径 = s_line;
                     }
