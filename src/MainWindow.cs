@@ -96,9 +96,10 @@ namespace 迅雷助手_1._1
             string s_xltdemuleType = ".emule.xltd";
             string[] s_filesType = new string[25] { "*.mp4", "*.mpg", "*.mpeg", "*.avi", "*.mov", "*.asf", "*.wmv", "*.navi", "*.3gp", "*.mkv", "*.flv", "*.f4v", "*.rm", "*.rmvb", "*.ogg", "*.ogm",  "*.mpe", "*.m4v",  "*.vob", "*.mod", "*.dv", "*.m2t", "*.3g2", "*.webm", "*.wm"};
             List<string> xltdFile = new List<string> ();
-            string[] file = new string[1000];
+            string[] file;
             //第一步，删除文件名后缀
             自定义.文件后缀名搜索(di, s_xltdType, xltdFile);
+            file = new string[xltdFile.Count];
             int i = 0;
             foreach (var item in xltdFile)
             {
@@ -114,6 +115,7 @@ namespace 迅雷助手_1._1
             {
                 自定义.文件后缀名搜索(di, type, xltdFile);
             }
+            file = new string[xltdFile.Count];
             foreach (var item in xltdFile)
             {
                 file[i] = 导入路径 + "\\" + 自定义.获取文件名称(item); 
@@ -122,7 +124,7 @@ namespace 迅雷助手_1._1
             i = 0;
             foreach (var item in xltdFile) //移动文件到指定文件夹
             {
-                if (File.Exists(file[i]))
+                if (File.Exists(file[i]) && !string.Equals(file[i], item, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(item);
                     i++;
