@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using 迅雷助手_1._1;
 using System.Windows.Forms;
 
 namespace 迅雷助手_1._1
@@ -95,43 +94,43 @@ namespace 迅雷助手_1._1
             string s_xltdbtType = ".bt.xltd";
             string s_xltdemuleType = ".emule.xltd";
             string[] s_filesType = new string[25] { "*.mp4", "*.mpg", "*.mpeg", "*.avi", "*.mov", "*.asf", "*.wmv", "*.navi", "*.3gp", "*.mkv", "*.flv", "*.f4v", "*.rm", "*.rmvb", "*.ogg", "*.ogm",  "*.mpe", "*.m4v",  "*.vob", "*.mod", "*.dv", "*.m2t", "*.3g2", "*.webm", "*.wm"};
-            List<string> xltdFile = new List<string> ();
-            string[] file;
+            List<string> 找到的文件 = new List<string> ();
+            string[] 目标路径;
             //第一步，删除文件名后缀
-            自定义.文件后缀名搜索(di, s_xltdType, xltdFile);
-            file = new string[xltdFile.Count];
+            自定义.文件后缀名搜索(di, s_xltdType, 找到的文件);
+            目标路径 = new string[找到的文件.Count];
             int i = 0;
-            foreach (var item in xltdFile)
+            foreach (var item in 找到的文件)
             {
-                file[i] = 自定义.字符串相减右(item, s_xltdbtType);
-                file[i] = 自定义.字符串相减右(file[i], s_xltdemuleType);
-                File.Move(item, file[i]);
+                目标路径[i] = 自定义.字符串相减右(item, s_xltdbtType);
+                目标路径[i] = 自定义.字符串相减右(目标路径[i], s_xltdemuleType);
+                File.Move(item, 目标路径[i]);
                 i++;
             }
             //第二步，将完成的文件移动至导入目录
             i = 0;
-            xltdFile.Clear ();
+            找到的文件.Clear ();
             foreach (string type in s_filesType) //列出该路径下所有需要转移的文件
             {
-                自定义.文件后缀名搜索(di, type, xltdFile);
+                自定义.文件后缀名搜索(di, type, 找到的文件);
             }
-            file = new string[xltdFile.Count];
-            foreach (var item in xltdFile)
+            目标路径 = new string[找到的文件.Count];
+            foreach (var item in 找到的文件)
             {
-                file[i] = 导入路径 + "\\" + 自定义.获取文件名称(item); 
+                目标路径[i] = 导入路径 + "\\" + 自定义.获取文件名称(item); 
                 i++;
             }
             i = 0;
-            foreach (var item in xltdFile) //移动文件到指定文件夹
+            foreach (var item in 找到的文件) //移动文件到指定文件夹
             {
-                if (File.Exists(file[i]) && !string.Equals(file[i], item, StringComparison.OrdinalIgnoreCase))
+                if (File.Exists(目标路径[i]) && !string.Equals(目标路径[i], item, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(item);
                     i++;
                 }
                 else
                 {
-                    File.Move(item, file[i]);
+                    File.Move(item, 目标路径[i]);
                     i++;
                 }
             }
@@ -140,8 +139,8 @@ namespace 迅雷助手_1._1
 
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            使用说明 mm = new 使用说明();
-            mm.ShowDialog();
+            使用说明 说明窗口 = new 使用说明();
+            说明窗口.ShowDialog();
         }
     }
 }
